@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Drawing;
 using VdcCommon;
-using VdcCommon.IconKeys;
+using static VdcCommon.IconKeys;
 using VdcModuleVm;
 using VdcDorvavia.LicenseManagerBaseClass;
 using VdcUi;
