@@ -47,12 +47,23 @@ namespace VdcInterfaces
      continue;
     }
 
-    // LoadFile is not wrapped in a try block, so a corrupt or non-.NET file, or a GetTypes
-    // failure, throws out of the constructor and stops every later plugin.
-    var assembly = Assembly.LoadFile(sPluginFullPath);
+    // A corrupt or non-.NET file, or a GetTypes failure, is reported and skipped, so it does not
+    // stop the later plugins.
+    Assembly assembly;
+    Type[] types;
+    try
+    {
+     assembly = Assembly.LoadFile(sPluginFullPath);
+     types = assembly.GetTypes();
+    }
+    catch (Exception)
+    {
+     sReport += "Plugin load failed:" + sPluginFullPath + "\r\n";
+     continue;
+    }
 
     // List all types that support this interface
-    foreach (var type in assembly.GetTypes())
+    foreach (var type in types)
     {
      // The interface is matched by name with case ignored, so a type qualifies by its interface
      // name alone, regardless of namespace.

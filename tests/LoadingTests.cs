@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using VdcInterfaces;
@@ -20,9 +21,11 @@ public class LoadingTests
     }
 
     [Fact]
-    public void APluginWhoseInitFailsIsNotListedAndTheOthersStillLoad()
+    public void APluginThatFailsToLoadOrInitIsNotListedAndTheOthersStillLoad()
     {
-        var hub = new VdcPluginEvents(new List<string> { "FailingPlugin", "VdcExamplePlugin" });
+        File.WriteAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "CorruptPlugin.dll"), "not an assembly");
+
+        var hub = new VdcPluginEvents(new List<string> { "CorruptPlugin", "FailingPlugin", "VdcExamplePlugin" });
 
         Assert.Equal(new[] { "vdcexampleplugin" }, hub.LoadedPluginsInLowerCase);
     }
