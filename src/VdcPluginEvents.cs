@@ -109,13 +109,9 @@ namespace VdcInterfaces
 
     if (infoMethod_Init == null) return false;
 
-    var args1 = new object[] { this };
- 
-    if (args1 == null) return false;
-
     // Exceptions raised inside the plugin's Init arrive wrapped in TargetInvocationException and
     // are caught below, so a failing plugin is only reported as not loaded.
-    infoMethod_Init.Invoke(objPlugin, args1);
+    infoMethod_Init.Invoke(objPlugin, new object[] { this });
    }
    catch (Exception)
    {
