@@ -36,7 +36,7 @@ namespace VdcInterfaces
       var pmax = new VMFileLib_Point();
 
       VmViewerManagedAPI.GetExtents(ref pmin, ref pmax);
-      // The points are copied into new instances, so the arrays filled by GetExtents are not
+      // The points are copied into new instances, so the points filled by GetExtents are not
       // shared with ZoomExtents.
       VmViewerManagedAPI.ZoomExtents(new VMFileLib_Point { x = pmin.x, y = pmin.y, z = pmin.z },
         new VMFileLib_Point { x = pmax.x, y = pmax.y, z = pmax.z });
